@@ -9,6 +9,10 @@ namespace Gesundheitskarte
     /// </summary>
     sealed class WinSCard
     {
+        internal const uint SCARD_SHARE_SHARED = 2;
+        internal const uint SCARD_PROTOCOL_T1 = 2;
+        internal const uint SCARD_ATTR_ATR_STRING = 0x00090303;
+
         /// <summary>
         /// CharSet.Auto binds the wide entry point, so reader names pass as UTF-16.
         /// </summary>
