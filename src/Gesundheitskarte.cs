@@ -1103,10 +1103,9 @@ namespace Gesundheitskarte
             // ENC certificates of that application.
             if (!karte.readBinary(1, bBuffer)) return;
             // Lese die Zeichenkette beginnend von Stelle 0 --- müsste dem gesamten Buffer entsprechen.
-            X509Certificate cert = new X509Certificate();             // .NET-Zertifikat-Klasse
+            X509Certificate cert = new X509Certificate(bBuffer);      // .NET-Zertifikat-Klasse
             // The whole 64 KB buffer is passed in. Parsing takes its length from the DER header,
             // so trailing bytes after the certificate are not used.
-            cert.Import(bBuffer);
 
             // ** AUT-Zertifikat einlesen
             textBoxAutSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
@@ -1143,8 +1142,7 @@ namespace Gesundheitskarte
             // EF.C.CH.ENC.E256
             // 1. Lese Zertifikatdatei vom Medium ein:
             if (!karte.readBinary(2, bBuffer)) return;
-            cert = new X509Certificate();
-            cert.Import(bBuffer);
+            cert = new X509Certificate(bBuffer);
 
             // 2. Infos in GUI schreiben
             textBoxEncSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
@@ -1182,8 +1180,7 @@ namespace Gesundheitskarte
             // File 16 is read with AID_QES selected.
             if (!karte.readBinary(16, bBuffer)) return;
             // Lese die Zeichenkette beginnend von Stelle 0 --- müsste dem gesamten Buffer entsprechen.
-            X509Certificate cert = new X509Certificate();             // .NET-Zertifikat-Klasse
-            cert.Import(bBuffer);
+            X509Certificate cert = new X509Certificate(bBuffer);      // .NET-Zertifikat-Klasse
 
             // ** QES-Zertifikat einlesen
             textBoxQesSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
@@ -1568,9 +1565,7 @@ namespace Gesundheitskarte
             // XML-Datei im Internet Explorer anzeigen:
             string zieldatei = "iexplore.exe";
             string subfolderpath = datenOrdner();
-            // The file was written as "PD.XML". Windows file names ignore case, so this name
-            // refers to the same file.
-            string fullfilename = Path.Combine(subfolderpath, "PD.xml");
+            string fullfilename = Path.Combine(subfolderpath, "PD.XML");
             Process.Start(zieldatei, "\"" + fullfilename + "\"");
         }
         private void buttonXML_VD_Click(object sender, EventArgs e)
@@ -1578,7 +1573,7 @@ namespace Gesundheitskarte
             // XML-Datei im Internet Explorer anzeigen:
             string zieldatei = "iexplore.exe";
             string subfolderpath = datenOrdner();
-            string fullfilename = Path.Combine(subfolderpath, "VD.xml");
+            string fullfilename = Path.Combine(subfolderpath, "VD.XML");
             Process.Start(zieldatei, "\"" + fullfilename + "\"");
         }
         private void buttonXML_GVD_Click(object sender, EventArgs e)
@@ -1586,7 +1581,7 @@ namespace Gesundheitskarte
             // XML-Datei im Internet Explorer anzeigen:
             string zieldatei = "iexplore.exe";
             string subfolderpath = datenOrdner();
-            string fullfilename = Path.Combine(subfolderpath, "GVD.xml");
+            string fullfilename = Path.Combine(subfolderpath, "GVD.XML");
             Process.Start(zieldatei, "\"" + fullfilename + "\"");
         }
 
