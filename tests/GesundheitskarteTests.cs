@@ -287,6 +287,19 @@ namespace Gesundheitskarte.Tests
         }
 
         [Fact]
+        public void Falsche_alte_PIN_ohne_Versuche_meldet_Sperre()
+        {
+            string karte = KopiereKarte();
+            File.WriteAllText(Path.Combine(karte, "MF", "PIN.02"), "63C1 123456\n");
+            Auslesen(karte);
+
+            Assert.EndsWith(" Es sind keine weiteren Versuche mehr möglich.",
+                            MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("111111", "654321", "654321")).Single());
+            Assert.Equal(new[] { "PIN konnte nicht gesetzt werden!! Verwendete Verifikationsmethode ist blockiert." },
+                         MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("123456", "654321", "654321")));
+        }
+
+        [Fact]
         public void Zu_kurze_PIN_wird_nicht_gesendet()
         {
             Auslesen(KopiereKarte());
