@@ -133,6 +133,14 @@ namespace Gesundheitskarte.Tests
             };
         }
 
+        /// <summary>
+        /// Clicks a PIN button and enters the old PIN and the new one twice; returns the messages.
+        /// </summary>
+        List<string> SetzePin(string knopf, string alt, string neu)
+        {
+            return MitDialogen(() => Klicke(knopf), PinEingabe(alt, neu, neu));
+        }
+
         List<string> Auslesen(string karte)
         {
             Environment.SetEnvironmentVariable("EGK_KARTE", karte);
@@ -258,16 +266,16 @@ namespace Gesundheitskarte.Tests
             Auslesen(KopiereKarte());
 
             Assert.Equal(new[] { "Neue PIN wurde erfolgreich auf der eGK abgelegt." },
-                         MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("", "654321", "654321")));
+                         SetzePin("buttonPinHomeSetzen", "", "654321"));
             Assert.Equal("reguläres Passwort, Fehlbedienungszähler = 3", Text("textBoxPinStatusHome"));
             Assert.Equal("PIN ändern", Text("buttonPinHomeSetzen"));
 
             Assert.EndsWith(" Es sind nur noch 2 Versuche möglich.",
-                            MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("111111", "12345678", "12345678")).Single());
+                            SetzePin("buttonPinHomeSetzen", "111111", "12345678").Single());
             Assert.Equal("reguläres Passwort, Fehlbedienungszähler = 2", Text("textBoxPinStatusHome"));
 
             Assert.Equal(new[] { "Neue PIN wurde erfolgreich auf der eGK abgelegt." },
-                         MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("654321", "12345678", "12345678")));
+                         SetzePin("buttonPinHomeSetzen", "654321", "12345678"));
             Assert.Equal("reguläres Passwort, Fehlbedienungszähler = 3", Text("textBoxPinStatusHome"));
         }
 
@@ -277,12 +285,12 @@ namespace Gesundheitskarte.Tests
             Auslesen(KopiereKarte());
 
             Assert.Equal(new[] { "Neue PIN wurde erfolgreich auf der eGK abgelegt." },
-                         MitDialogen(() => Klicke("buttonPinQESSetzen"), PinEingabe("", "24681357", "24681357")));
+                         SetzePin("buttonPinQESSetzen", "", "24681357"));
             Assert.Equal("reguläres Passwort, Fehlbedienungszähler = 3", Text("textBoxPinStatusQES"));
             Assert.Equal("PIN ändern", Text("buttonPinQESSetzen"));
 
             Assert.Equal(new[] { "Neue PIN wurde erfolgreich auf der eGK abgelegt." },
-                         MitDialogen(() => Klicke("buttonPinQESSetzen"), PinEingabe("24681357", "975310", "975310")));
+                         SetzePin("buttonPinQESSetzen", "24681357", "975310"));
             Assert.Equal("reguläres Passwort, Fehlbedienungszähler = 3", Text("textBoxPinStatusQES"));
         }
 
@@ -294,9 +302,9 @@ namespace Gesundheitskarte.Tests
             Auslesen(karte);
 
             Assert.EndsWith(" Es sind keine weiteren Versuche mehr möglich.",
-                            MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("111111", "654321", "654321")).Single());
+                            SetzePin("buttonPinHomeSetzen", "111111", "654321").Single());
             Assert.Equal(new[] { "PIN konnte nicht gesetzt werden!! Verwendete Verifikationsmethode ist blockiert." },
-                         MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("123456", "654321", "654321")));
+                         SetzePin("buttonPinHomeSetzen", "123456", "654321"));
         }
 
         [Fact]
@@ -305,7 +313,7 @@ namespace Gesundheitskarte.Tests
             Auslesen(KopiereKarte());
 
             Assert.Equal(new[] { "PINs müssen aus 6 bis 8 Ziffern bestehen!" },
-                         MitDialogen(() => Klicke("buttonPinHomeSetzen"), PinEingabe("", "12345", "12345")));
+                         SetzePin("buttonPinHomeSetzen", "", "12345"));
             Assert.Equal("Transportschutzmethode = Leerpin 2", Text("textBoxPinStatusHome"));
         }
 
