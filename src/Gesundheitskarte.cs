@@ -641,7 +641,7 @@ namespace Gesundheitskarte
                 Directory.CreateDirectory(subfolderpath);
 
             string fullfilename = Path.Combine(subfolderpath, "VD.XML");
-            StreamWriter writer = new StreamWriter(fullfilename);
+            StreamWriter writer = new StreamWriter(fullfilename, false, System.Text.Encoding.GetEncoding("iso-8859-15"));
             // The XML is written exactly as decompressed, not as re-serialised by XmlDocument.
             writer.Write(strTemp);      // Bereits gesetzte XML-Infos auch gleich in XML-Datei schreiben
             writer.Close();
@@ -751,7 +751,7 @@ namespace Gesundheitskarte
             if (!File.Exists(subfolderpath))
                 Directory.CreateDirectory(subfolderpath);
             fullfilename = Path.Combine(subfolderpath, "GVD.XML");
-            writer = new StreamWriter(fullfilename);
+            writer = new StreamWriter(fullfilename, false, System.Text.Encoding.GetEncoding("iso-8859-15"));
             writer.Write(strTemp);      // Bereits gesetzte XML-Infos auch gleich in XML-Datei schreiben
             writer.Close();
 
@@ -1108,7 +1108,7 @@ namespace Gesundheitskarte
             // so trailing bytes after the certificate are not used.
 
             // ** AUT-Zertifikat einlesen
-            textBoxAutSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
+            textBoxAutSerienNr.Text = Regex.Replace(cert.GetSerialNumberString(), "..(?!$)", "$0 ");
             textBoxAutIssuerName.Text = cert.Issuer;
             textBoxSignaturAlg.Text = cert.GetKeyAlgorithm();
             textBoxAutCertRawData.Text = BitConverter.ToString(cert.GetPublicKey()).Replace("-", " ");
@@ -1145,7 +1145,7 @@ namespace Gesundheitskarte
             cert = new X509Certificate(bBuffer);
 
             // 2. Infos in GUI schreiben
-            textBoxEncSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
+            textBoxEncSerienNr.Text = Regex.Replace(cert.GetSerialNumberString(), "..(?!$)", "$0 ");
             textBoxEncIssuerName.Text = cert.Issuer;
             textBoxEncSignaturAlg.Text = cert.GetKeyAlgorithm();
             textBoxEncCertRawData.Text = BitConverter.ToString(cert.GetPublicKey()).Replace("-", " ");
@@ -1183,7 +1183,7 @@ namespace Gesundheitskarte
             X509Certificate cert = new X509Certificate(bBuffer);      // .NET-Zertifikat-Klasse
 
             // ** QES-Zertifikat einlesen
-            textBoxQesSerienNr.Text = BitConverter.ToString(cert.GetSerialNumber()).Replace("-", " ");
+            textBoxQesSerienNr.Text = Regex.Replace(cert.GetSerialNumberString(), "..(?!$)", "$0 ");
             textBoxQesIssuerName.Text = cert.Issuer;
             textBoxQesSignaturAlg.Text = cert.GetKeyAlgorithm();
             textBoxQesCertRawData.Text = BitConverter.ToString(cert.GetPublicKey()).Replace("-", " ");
@@ -1370,7 +1370,7 @@ namespace Gesundheitskarte
             if (!File.Exists(subfolderpath))
                 Directory.CreateDirectory(subfolderpath);
             string fullfilename = Path.Combine(subfolderpath, "PD.XML");
-            StreamWriter writer = new StreamWriter(fullfilename);
+            StreamWriter writer = new StreamWriter(fullfilename, false, System.Text.Encoding.GetEncoding("iso-8859-15"));
             writer.Write(strTemp);      // Bereits gesetzte XML-Infos auch gleich in XML-Datei schreiben
             writer.Close();
         }

@@ -197,7 +197,7 @@ namespace Gesundheitskarte.Tests
                 { "textBoxPinStatusCH", "reguläres Passwort, Fehlbedienungszähler = 3" },
                 { "textBoxPinStatusHome", "Transportschutzmethode = Leerpin 2" },
                 { "textBoxPinStatusQES", "Transportschutzmethode mit PIN=0000" },
-                { "buttonPinHomeSetzen", "Transport-PIN überschreiben" },
+                { "buttonPinHomeSetzen", "Transport-PIN überschreiben" }, { "textBoxAutSerienNr", "42 31 89" },
             };
             foreach (var feld in erwartet)
                 Assert.True(feld.Value == Text(feld.Key), feld.Key + ": " + Text(feld.Key));
@@ -210,7 +210,7 @@ namespace Gesundheitskarte.Tests
             byte[] aut = File.ReadAllBytes(Path.Combine(musterkarte, "A000000167455349474E", "01"));
             Assert.Equal(aut, File.ReadAllBytes(Path.Combine(ordner, "AUT_CERT.CER")));
             Assert.Equal(BitConverter.ToString(new SHA1Managed().ComputeHash(aut)).Replace("-", " "), Text("textBoxAutHash"));
-            Assert.Contains("<vsdp:Strasse>Lindenstraße</vsdp:Strasse>", File.ReadAllText(Path.Combine(ordner, "PD.XML")));
+            Assert.Contains("<vsdp:Strasse>Lindenstraße</vsdp:Strasse>", File.ReadAllText(Path.Combine(ordner, "PD.XML"), System.Text.Encoding.GetEncoding("iso-8859-15")));
         }
 
         [Fact]
