@@ -99,10 +99,10 @@ static unsigned pinAendern(const unsigned char *apdu, int laenge)
         return 0x63C0 | p->versuche;
     }
     const unsigned char *neu = apdu + laenge - 8;
-    int n = neu[0] & 0x0F;
-    for (int i = 0; i < n && i < 15; i++)
+    int n = neu[0] & 0x0F;                     /* höchstens 15 Ziffern, ziffern hat 16 Plätze */
+    for (int i = 0; i < n; i++)
         p->ziffern[i] = (char)('0' + ((neu[1 + i / 2] >> (i % 2 ? 0 : 4)) & 0x0F));
-    p->ziffern[n < 15 ? n : 15] = 0;
+    p->ziffern[n] = 0;
     p->status = 0x63C0;
     p->versuche = 3;
     return 0x9000;
