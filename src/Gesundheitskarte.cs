@@ -986,7 +986,7 @@ namespace Gesundheitskarte
                     // which run before readCardStatus in auslesen_Click.
                     string ordnername = datenOrdner();
                     string zertfilename = System.IO.Path.Combine(ordnername, "AUTH_CVC.CV");
-                    FileStream outFile = new FileStream(zertfilename, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
                     BinaryWriter outBinary = new BinaryWriter(outFile);
                     outBinary.Write(Data);
                     outBinary.Close();
@@ -1001,7 +1001,7 @@ namespace Gesundheitskarte
                     textBoxCA_eGK.Text = BitConverter.ToString(Data).Replace("-", " ");
                     string ordnername = datenOrdner();
                     string zertfilename = System.IO.Path.Combine(ordnername, "CA_eGK.CV");
-                    FileStream outFile = new FileStream(zertfilename, FileMode.OpenOrCreate, FileAccess.Write);
+                    FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
                     BinaryWriter outBinary = new BinaryWriter(outFile);
                     outBinary.Write(Data);
                     outBinary.Close();
@@ -1129,7 +1129,7 @@ namespace Gesundheitskarte
             if (!File.Exists(ordnername))
                 Directory.CreateDirectory(ordnername);
             string zertfilename = System.IO.Path.Combine(ordnername, "AUT_CERT.CER");
-            FileStream outFile = new FileStream(zertfilename, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             BinaryWriter outBinary = new BinaryWriter(outFile);
             Byte[]a = cert.Export(X509ContentType.Cert);
             outBinary.Write(a);
@@ -1160,7 +1160,7 @@ namespace Gesundheitskarte
 
             // 3. Zertifikat in Datenverzeichnis schreiben
             zertfilename = System.IO.Path.Combine(ordnername, "ENC_CERT.CER");
-            outFile = new FileStream(zertfilename, FileMode.OpenOrCreate, FileAccess.Write);
+            outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             outBinary = new BinaryWriter(outFile);
             a = cert.Export(X509ContentType.Cert);
             outBinary.Write(a);
@@ -1202,7 +1202,7 @@ namespace Gesundheitskarte
             if (!File.Exists(ordnername))
                 Directory.CreateDirectory(ordnername);
             string zertfilename = System.IO.Path.Combine(ordnername, "QES_PrK_CERT.CER");
-            FileStream outFile = new FileStream(zertfilename, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             BinaryWriter outBinary = new BinaryWriter(outFile);
             Byte[] a = cert.Export(X509ContentType.Cert);
             outBinary.Write(a);
@@ -1339,7 +1339,12 @@ namespace Gesundheitskarte
 
             // Postfachadresse ODER Strassenadresse einlesen
             if ((xNode = myxml.SelectSingleNode(baum + "/ns:PostfachAdresse", nsm)) != null)
+            {
                 baum += "/ns:PostfachAdresse";
+                textBoxStrasse.Text = "";
+                textBoxHausNr.Text = "";
+                textBoxAnschriftenzusatz.Text = "";
+            }
             else
             {
                 baum += "/ns:StrassenAdresse";
@@ -1437,6 +1442,8 @@ namespace Gesundheitskarte
             // Connect:
             uint protocol, err;
             string terminal = (string)listBoxTerminals.SelectedItem;
+            // Releases the card connection of the previous read, which the PIN buttons used.
+            WinSCard.SCardDisconnect(hCard, 0);
             // Only protocol T=1 is offered. A reader or card that only offers T=0 fails here.
             err = WinSCard.SCardConnect(hContext, terminal, WinSCard.SCARD_SHARE_SHARED, WinSCard.SCARD_PROTOCOL_T1, out hCard, out protocol);
             string errortext;
@@ -1457,6 +1464,7 @@ namespace Gesundheitskarte
             if (!ATRstring.Contains("81-B1-FE-45-1F"))
             {
                 MessageBox.Show("Keine elektronische Gesundheitskarte (eGK) gefunden!");
+                WinSCard.SCardDisconnect(hCard, 0);
                 return;
             }
             textBoxATR.Text = ATRstring.Replace("-", " ");

@@ -39,23 +39,26 @@ namespace Gesundheitskarte
         public Boolean sucheTagCV(Byte[] bereich, Byte tagH, Byte tagL, ref Byte[] element)
         {
             Int32 ptr = 0;
-            while ((bereich[ptr] != tagH) && (bereich[ptr + 1] != tagL) && (ptr < (bereich.Length - 1)))
+            // Tag and length take up to five bytes (7F 21 82 hh ll), all read below.
+            while ((ptr < (bereich.Length - 4)) && ((bereich[ptr] != tagH) || (bereich[ptr + 1] != tagL)))
             {
-                ptr = ptr + 2 + 2 + bereich[ptr + 1];
+                // Steps over tag, length and value, with the length in the forms read below.
+                if (bereich[ptr + 2] == 130) ptr = ptr + 2 + 3 + (bereich[ptr + 3] * 256) + bereich[ptr + 4];
+                else ptr = ptr + 2 + 2 + bereich[ptr + 3];
             }
-            if ((bereich[ptr] == tagH) && (bereich[ptr + 1] == tagL))
+            if ((ptr < (bereich.Length - 4)) && (bereich[ptr] == tagH) && (bereich[ptr + 1] == tagL))
             {
                 // 130 is 0x82: the length then follows in two bytes, high byte first, so 01 10
                 // gives 272.
-                if (bereich[2] == 130)
+                if (bereich[ptr + 2] == 130)
                 {
-                    Int32 z1 = (bereich[3] * 256) + bereich[4];
+                    Int32 z1 = (bereich[ptr + 3] * 256) + bereich[ptr + 4];
                     element = new Byte[z1];
                     Array.Copy(bereich, ptr + 5, element, 0, z1);
                 }
                 else
                 {
-                    Int32 z1 = bereich[3];
+                    Int32 z1 = bereich[ptr + 3];
                     element = new Byte[z1];
                     Array.Copy(bereich, ptr + 4, element, 0, z1);
                 }

@@ -214,6 +214,22 @@ namespace Gesundheitskarte.Tests
         }
 
         [Fact]
+        public void CV_Zertifikat_hinter_anderen_Elementen_und_fehlendes_CV_Zertifikat()
+        {
+            string karte = KopiereKarte();
+            string aut = Path.Combine(karte, "MF", "03");
+            byte[] cvc = File.ReadAllBytes(aut);
+            byte[] davor = new byte[] { 0x7F, 0x4E, 0x82, 0x01, 0x00 }.Concat(new byte[256])
+                .Concat(new byte[] { 0x5F, 0x37, 0x81, 0x02, 0xAA, 0xBB }).ToArray();
+            File.WriteAllBytes(aut, davor.Concat(cvc).ToArray());
+            File.WriteAllBytes(Path.Combine(karte, "MF", "04"), new byte[] { 0x5F, 0x37, 0x81, 0x02, 0xAA, 0xBB });
+
+            Assert.Empty(Auslesen(karte));
+            Assert.Equal(BitConverter.ToString(cvc, 4).Replace("-", " "), Text("textBoxAUT_CVC"));
+            Assert.Equal("", Text("textBoxCA_eGK"));
+        }
+
+        [Fact]
         public void Karte_ohne_QES_blendet_QES_aus()
         {
             string karte = KopiereKarte();
