@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 namespace Gesundheitskarte
 {
@@ -37,7 +36,7 @@ namespace Gesundheitskarte
         Confiscate = 4
     }
 
-    // Virtuelle DataClass für die SphinxFertigkeiten der Karte
+    // Kurzkennungen (SFI) der Dateien im MF und in den Anwendungen der Karte
     public enum MF : int
     {
         PuK_CH_AUT = 0x0001,
