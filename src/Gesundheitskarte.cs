@@ -392,12 +392,12 @@ namespace Gesundheitskarte
             if (!karte.readBinary(0x0002, bBuffer)) return;
 
             // Greife auf Startadressen und Länge der Dateiabschnitten zu
-            int AVD_p0 = (int)bBuffer[0] * 256 + (int)bBuffer[1];
-            int AVD_pe = (int)bBuffer[2] * 256 + (int)bBuffer[3];
+            int AVD_p0 = bBuffer[0] * 256 + bBuffer[1];
+            int AVD_pe = bBuffer[2] * 256 + bBuffer[3];
             int AVD_len = AVD_pe - AVD_p0;
 
-            int PD_po = (int)bBuffer[4] * 256 + (int)bBuffer[5];
-            int PD_pe = (int)bBuffer[6] * 256 + (int)bBuffer[7];
+            int PD_po = bBuffer[4] * 256 + bBuffer[5];
+            int PD_pe = bBuffer[6] * 256 + bBuffer[7];
             int PD_len = PD_pe - PD_po;
 
             // kopiere Abschnitte in separate Puffer und fordere Stream-Zugriff an
@@ -816,7 +816,7 @@ namespace Gesundheitskarte
                     // The value is read big-endian. For example 01 00 gives 256 and 00 FE gives
                     // 254.
                     anzb *= 256;
-                    anzb += (int)Data2[j];
+                    anzb += Data2[j];
                 }
                 textBoxUngesKommAPDU.Text = anzb + " Byte";
 
@@ -832,7 +832,7 @@ namespace Gesundheitskarte
                 for (int j = 0; j < Data2.Length; j++)
                 {
                     anzb *= 256;
-                    anzb += (int)Data2[j];
+                    anzb += Data2[j];
                 }
                 textBoxUngesAntwAPDU.Text = anzb + " Byte";
 
@@ -849,7 +849,7 @@ namespace Gesundheitskarte
                 for (int j = 0; j < Data2.Length; j++)
                 {
                     anzb *= 256;
-                    anzb += (int)Data2[j];
+                    anzb += Data2[j];
                 }
                 textBoxGesKommAPDU.Text = anzb + " Byte";
 
@@ -864,7 +864,7 @@ namespace Gesundheitskarte
                 for (int j = 0; j < Data2.Length; j++)
                 {
                     anzb *= 256;
-                    anzb += (int)Data2[j];
+                    anzb += Data2[j];
                 }
                 textBoxGesAntwAPDU.Text = anzb + " Byte";
 
