@@ -396,9 +396,9 @@ namespace Gesundheitskarte
             int AVD_pe = bBuffer[2] * 256 + bBuffer[3];
             int AVD_len = AVD_pe - AVD_p0;
 
-            int PD_po = bBuffer[4] * 256 + bBuffer[5];
-            int PD_pe = bBuffer[6] * 256 + bBuffer[7];
-            int PD_len = PD_pe - PD_po;
+            int GVD_p0 = bBuffer[4] * 256 + bBuffer[5];
+            int GVD_pe = bBuffer[6] * 256 + bBuffer[7];
+            int GVD_len = GVD_pe - GVD_p0;
 
             // kopiere Abschnitte in separate Puffer und fordere Stream-Zugriff an
             byte[] CompressedXmlData = new byte[AVD_len];
@@ -654,11 +654,11 @@ namespace Gesundheitskarte
 
             // A length of 0 (start equals end) means the card has no protected data section, so
             // GVD.XML is not written.
-            if (PD_len == 0) return;           // kein geschütztes Versichertendaten vorhanden
+            if (GVD_len == 0) return;          // kein geschütztes Versichertendaten vorhanden
 
             // 2. Dateiabschnitt Geschützte Versichertendaten
-            byte[] CompressedXmlDataGesch = new byte[PD_len];
-            Array.Copy(bBuffer, PD_po, CompressedXmlDataGesch, 0, PD_len);
+            byte[] CompressedXmlDataGesch = new byte[GVD_len];
+            Array.Copy(bBuffer, GVD_p0, CompressedXmlDataGesch, 0, GVD_len);
             inStream = new MemoryStream(CompressedXmlDataGesch);
             zip = new GZipStream(inStream, CompressionMode.Decompress);
             reader = new StreamReader(zip, System.Text.Encoding.GetEncoding("iso-8859-15"));
