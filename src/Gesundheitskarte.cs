@@ -389,7 +389,7 @@ namespace Gesundheitskarte
         {
             byte[] bBuffer = new byte[65536];
 
-            if (!karte.readBinary(0x0002, bBuffer)) return;
+            if (!karte.readBinary((byte)HCA.VD, bBuffer)) return;
 
             // Greife auf Startadressen und Länge der Dateiabschnitten zu
             int AVD_p0 = bBuffer[0] * 256 + bBuffer[1];
@@ -774,7 +774,7 @@ namespace Gesundheitskarte
 
             // File 2 here is read in the MF context, because every application is deselected with
             // select_MF before readCardStatus runs.
-            if (!karte.readBinary(2, bBuffer)) return;
+            if (!karte.readBinary((byte)MF.GDO, bBuffer)) return;
             // Tag 0x5A holds the number as packed digits. The hex string is cut into 2 digits MII,
             // 3 digits country code, 5 digits issuer and 10 digits serial number, so at least 10
             // bytes are needed.
@@ -793,7 +793,7 @@ namespace Gesundheitskarte
             // ***********************  ATR  *******************************
 
             // TrErrorReportingData
-            if (karte.readBinary(29, bBuffer))
+            if (karte.readBinary((byte)MF.ATR, bBuffer))
             {
                 byte[] Data2;
                 int ts = 0, anzb;
@@ -891,7 +891,7 @@ namespace Gesundheitskarte
 
             // *********************  Version  *******************************
 
-            if (karte.readRecord(0x10, 1, bBuffer))         // EF.Version, Rec #1
+            if (karte.readRecord((byte)MF.VERSION, 1, bBuffer))         // EF.Version, Rec #1
             {
                 // A version record has 5 bytes, which is 10 hex digits split 3/3/4. For example 00
                 // 30 00 00 02 gives "003","000","0002", which is 3.0.2.
@@ -900,14 +900,14 @@ namespace Gesundheitskarte
                                         + int.Parse(temp.Substring(3, 3), System.Globalization.NumberStyles.HexNumber) + "."
                                         + int.Parse(temp.Substring(6, 4), System.Globalization.NumberStyles.HexNumber);
             }
-            if (karte.readRecord(0x10, 2, bBuffer))
+            if (karte.readRecord((byte)MF.VERSION, 2, bBuffer))
             {
                 string temp = BitConverter.ToString(bBuffer).Replace("-", "");
                 textBoxVersionEGK2.Text = int.Parse(temp.Substring(0, 3), System.Globalization.NumberStyles.HexNumber) + "."
                                         + int.Parse(temp.Substring(3, 3), System.Globalization.NumberStyles.HexNumber) + "."
                                         + int.Parse(temp.Substring(6, 4), System.Globalization.NumberStyles.HexNumber);
             }
-            if (karte.readRecord(0x10, 3, bBuffer))
+            if (karte.readRecord((byte)MF.VERSION, 3, bBuffer))
             {
                 string temp = BitConverter.ToString(bBuffer).Replace("-", "");
                 textBoxVersionEGKSpeicher.Text = int.Parse(temp.Substring(0, 3), System.Globalization.NumberStyles.HexNumber) + "."
@@ -939,26 +939,26 @@ namespace Gesundheitskarte
             // *********************  DIR  *******************************
 
             // Record 1-4
-            if (karte.readRecord(0x1e, 1, bBuffer)) textBoxDirRecord1.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+            if (karte.readRecord((byte)MF.DIR, 1, bBuffer)) textBoxDirRecord1.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
             else textBoxDirRecord1.Text = "nicht vorhanden";
-            if (karte.readRecord(0x1e, 2, bBuffer)) textBoxDirRecord2.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+            if (karte.readRecord((byte)MF.DIR, 2, bBuffer)) textBoxDirRecord2.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
             else textBoxDirRecord2.Text = "nicht vorhanden";
-            if (karte.readRecord(0x1e, 3, bBuffer)) textBoxDirRecord3.Text = BitConverter.ToString(bBuffer).Substring(12, 29);
+            if (karte.readRecord((byte)MF.DIR, 3, bBuffer)) textBoxDirRecord3.Text = BitConverter.ToString(bBuffer).Substring(12, 29);
             else textBoxDirRecord3.Text = "nicht vorhanden";
-            if (karte.readRecord(0x1e, 4, bBuffer)) textBoxDirRecord4.Text = BitConverter.ToString(bBuffer).Substring(12, 44);
+            if (karte.readRecord((byte)MF.DIR, 4, bBuffer)) textBoxDirRecord4.Text = BitConverter.ToString(bBuffer).Substring(12, 44);
             else textBoxDirRecord4.Text = "nicht vorhanden";
 
             // Record 5-8
             switch (kartentyp)
             {
                 case EGKtyp.G1plus:
-                    if (karte.readRecord(0x1e, 5, bBuffer)) textBoxDirRecord5.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+                    if (karte.readRecord((byte)MF.DIR, 5, bBuffer)) textBoxDirRecord5.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
                     else textBoxDirRecord5.Text = "nicht vorhanden";
-                    if (karte.readRecord(0x1e, 6, bBuffer)) textBoxDirRecord6.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+                    if (karte.readRecord((byte)MF.DIR, 6, bBuffer)) textBoxDirRecord6.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
                     else textBoxDirRecord6.Text = "nicht vorhanden";
-                    if (karte.readRecord(0x1e, 7, bBuffer)) textBoxDirRecord7.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+                    if (karte.readRecord((byte)MF.DIR, 7, bBuffer)) textBoxDirRecord7.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
                     else textBoxDirRecord7.Text = "nicht vorhanden";
-                    if (karte.readRecord(0x1e, 8, bBuffer)) textBoxDirRecord8.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+                    if (karte.readRecord((byte)MF.DIR, 8, bBuffer)) textBoxDirRecord8.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
                     else textBoxDirRecord8.Text = "nicht vorhanden";
                     break;
 
@@ -969,13 +969,13 @@ namespace Gesundheitskarte
                     textBoxDirRecord5.Text = "nicht vorhanden";
                     textBoxDirRecord6.Text = "nicht vorhanden";
                     textBoxDirRecord7.Text = "nicht vorhanden";
-                    if (karte.readRecord(0x1e, 5, bBuffer)) textBoxDirRecord8.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
+                    if (karte.readRecord((byte)MF.DIR, 5, bBuffer)) textBoxDirRecord8.Text = BitConverter.ToString(bBuffer).Substring(12, 17);
                     else textBoxDirRecord8.Text = "nicht vorhanden";
                     break;
             }
 
             // CV-Zertifikat AUT_CVC
-            if (karte.readBinary(3, bBuffer))
+            if (karte.readBinary((byte)MF.AUTH_CVC, bBuffer))
             {
                 // CV certificates start with the two-byte tag 7F 21, so sucheTagCV takes both
                 // bytes.
@@ -994,7 +994,7 @@ namespace Gesundheitskarte
             }
 
             // CV-Zertifikat CA_eGK
-            if (karte.readBinary(4, bBuffer))
+            if (karte.readBinary((byte)MF.CA_eGK, bBuffer))
             {
                 if (parser.sucheTagCV(bBuffer, 0x7F, 0x21, ref Data))
                 {
@@ -1057,7 +1057,7 @@ namespace Gesundheitskarte
         {
             byte[] bBuffer = new byte[65536];                       // Leser-Puffer für die gelesenen Binärdaten
 
-            if (karte.readBinary(12, bBuffer))
+            if (karte.readBinary((byte)HCA.VDStatus, bBuffer))
             {
                 // Layout used here: byte 0 status character, bytes 1–4 year, 5–6 month, 7–8 day,
                 // 9–10 hour, 11–12 minute. For example "0201204011530" gives "am 01.04.2012 um
@@ -1101,7 +1101,7 @@ namespace Gesundheitskarte
 
             // This runs only after AID_ESIGN is selected. File 1 and file 2 here are the AUT and
             // ENC certificates of that application.
-            if (!karte.readBinary(1, bBuffer)) return;
+            if (!karte.readBinary((byte)ESIGN.PuK_CH_AUT, bBuffer)) return;
             // Lese die Zeichenkette beginnend von Stelle 0 --- müsste dem gesamten Buffer entsprechen.
             X509Certificate cert = new X509Certificate(bBuffer);      // .NET-Zertifikat-Klasse
             // The whole 64 KB buffer is passed in. Parsing takes its length from the DER header,
@@ -1141,7 +1141,7 @@ namespace Gesundheitskarte
 
             // EF.C.CH.ENC.E256
             // 1. Lese Zertifikatdatei vom Medium ein:
-            if (!karte.readBinary(2, bBuffer)) return;
+            if (!karte.readBinary((byte)ESIGN.PuK_CH_ENC, bBuffer)) return;
             cert = new X509Certificate(bBuffer);
 
             // 2. Infos in GUI schreiben
@@ -1267,7 +1267,7 @@ namespace Gesundheitskarte
             byte[] bBuffer = new byte[1024];
 
             // Lese die EF.PD-Datei ein. Datenformat: GZIP-komprimiertes XML
-            if (!karte.readBinary(1, bBuffer)) return;
+            if (!karte.readBinary((byte)HCA.PD, bBuffer)) return;
 
             // The first 2 bytes of EF.PD are a length prefix and are skipped. The rest of the
             // 1024-byte buffer is handed to GZIP, which stops at the end of its own stream.
