@@ -283,9 +283,8 @@ namespace Gesundheitskarte
 
             tabsEinfaerben();
 
-            // Scope 0 is SCARD_SCOPE_USER. If this fails, no readers are listed and the button
-            // stays disabled.
-            uint err = WinSCard.SCardEstablishContext(0, IntPtr.Zero, IntPtr.Zero, out hContext);     // SCardContext herstellen (SCARD_SCOPE_USER)
+            // If this fails, no readers are listed and the button stays disabled.
+            uint err = WinSCard.SCardEstablishContext((uint)SCardContextScope.User, IntPtr.Zero, IntPtr.Zero, out hContext);     // SCardContext herstellen
             if (err != 0)
             {
                 MessageBox.Show("Fehler bei SCardEstablishContext!\n\nWahrscheinlich ist kein Chipkartenterminal mit PC/SC-Schnittstelle angeschlossen.");
@@ -1443,7 +1442,7 @@ namespace Gesundheitskarte
             uint protocol, err;
             string terminal = (string)listBoxTerminals.SelectedItem;
             // Releases the card connection of the previous read, which the PIN buttons used.
-            WinSCard.SCardDisconnect(hCard, 0);
+            WinSCard.SCardDisconnect(hCard, (uint)SCardDisposition.LeaveCard);
             // Only protocol T=1 is offered. A reader or card that only offers T=0 fails here.
             err = WinSCard.SCardConnect(hContext, terminal, WinSCard.SCARD_SHARE_SHARED, WinSCard.SCARD_PROTOCOL_T1, out hCard, out protocol);
             string errortext;
@@ -1464,7 +1463,7 @@ namespace Gesundheitskarte
             if (!ATRstring.Contains("81-B1-FE-45-1F"))
             {
                 MessageBox.Show("Keine elektronische Gesundheitskarte (eGK) gefunden!");
-                WinSCard.SCardDisconnect(hCard, 0);
+                WinSCard.SCardDisconnect(hCard, (uint)SCardDisposition.LeaveCard);
                 return;
             }
             textBoxATR.Text = ATRstring.Replace("-", " ");
@@ -1544,7 +1543,7 @@ namespace Gesundheitskarte
             buttonXML_VD.Enabled = true;
             buttonXML_GVD.Enabled = true;
 
-            err = WinSCard.SCardDisconnect(hContext, 0);
+            err = WinSCard.SCardDisconnect(hContext, (uint)SCardDisposition.LeaveCard);
         }
         private void buttonAutZertifikat_Click(object sender, EventArgs e)
         {

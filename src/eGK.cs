@@ -40,10 +40,10 @@ namespace Gesundheitskarte
         public eGK(IntPtr hKarte)
         {
             hCard = hKarte;
-            // Protocol 2 is T=1, matching SCardProtocolIdentifiers.T1; 8 is the header size.
-            pciSend.dwProtocol = 2;
+            // 8 is the header size.
+            pciSend.dwProtocol = WinSCard.SCARD_PROTOCOL_T1;
             pciSend.cbPciLength = 8;
-            pciRecv.dwProtocol = 2;
+            pciRecv.dwProtocol = WinSCard.SCARD_PROTOCOL_T1;
             pciRecv.cbPciLength = 8;
         }
 
