@@ -795,7 +795,7 @@ namespace Gesundheitskarte
             if (karte.readBinary((byte)MF.ATR, bBuffer))
             {
                 byte[] Data2;
-                int ts = 0, anzb;
+                int pos = 0, anzb;
 
                 // Ungesicherte Übertragung
                 Data = null;
@@ -805,10 +805,10 @@ namespace Gesundheitskarte
                 // Komm-APDU
                 Data2 = null;
                 parser.sucheTag(Data, 0x02, ref Data2);             // Data2 = TR-ErrorReporting.UnsecIndicator.UnsecAPDUsI
-                // ts counts the bytes of Data already used: one tag byte, one length byte and the
-                // value. For example a 2-byte value advances ts by 4. This expects one-byte tags
+                // pos counts the bytes of Data already used: one tag byte, one length byte and the
+                // value. For example a 2-byte value advances pos by 4. This expects one-byte tags
                 // and lengths.
-                ts = Data2.Length + 2;                              // Länge (2) + Länge-L
+                pos = Data2.Length + 2;                             // Länge (2) + Länge-L
                 anzb = 0;
                 for (int j = 0; j < Data2.Length; j++)
                 {
@@ -820,13 +820,13 @@ namespace Gesundheitskarte
                 textBoxUngesKommAPDU.Text = anzb + " Byte";
 
                 // Antw-APDU
-                byte[] Data3 = new byte[Data.Length - ts];
-                Array.Copy(Data, ts, Data3, 0, Data3.Length);
+                byte[] Data3 = new byte[Data.Length - pos];
+                Array.Copy(Data, pos, Data3, 0, Data3.Length);
 
                 parser.sucheTag(Data3, 0x02, ref Data2);            // Data2 = TR-ErrorReporting.UnsecIndicator.UnsecAPDUsO
-                // ts accumulates, so after the second element it points past both integers of the
+                // pos accumulates, so after the second element it points past both integers of the
                 // unsecured pair and into the secured pair.
-                ts += Data2.Length + 2;                             // Länge (2) + Länge-L
+                pos += Data2.Length + 2;                            // Länge (2) + Länge-L
                 anzb = 0;
                 for (int j = 0; j < Data2.Length; j++)
                 {
@@ -839,11 +839,11 @@ namespace Gesundheitskarte
                 // Gesichtere Übertragung
 
                 // Komm-APDU
-                Data3 = new byte[Data.Length - ts];
-                Array.Copy(Data, ts, Data3, 0, Data3.Length);
+                Data3 = new byte[Data.Length - pos];
+                Array.Copy(Data, pos, Data3, 0, Data3.Length);
 
                 parser.sucheTag(Data3, 0x02, ref Data2);
-                ts += Data2.Length + 2;                             // Länge (2) + Länge-L
+                pos += Data2.Length + 2;                            // Länge (2) + Länge-L
                 anzb = 0;
                 for (int j = 0; j < Data2.Length; j++)
                 {
@@ -854,11 +854,11 @@ namespace Gesundheitskarte
 
 
                 // Antw-APDU
-                Data3 = new byte[Data.Length - ts];
-                Array.Copy(Data, ts, Data3, 0, Data3.Length);
+                Data3 = new byte[Data.Length - pos];
+                Array.Copy(Data, pos, Data3, 0, Data3.Length);
 
                 parser.sucheTag(Data3, 0x02, ref Data2);
-                ts += Data2.Length + 2;                             // Länge (2) + Länge-L
+                pos += Data2.Length + 2;                            // Länge (2) + Länge-L
                 anzb = 0;
                 for (int j = 0; j < Data2.Length; j++)
                 {
@@ -1509,11 +1509,11 @@ namespace Gesundheitskarte
                 groupBoxQES.Visible = true;
 
                 int remainingRetries = 0;
-                string hmm = "";
+                string text = "";
                 // PIN reference 0x81 is queried while the QES application is still selected.
-                if (karte.getPinStatus(0x81, ref pinstatusQES, ref remainingRetries, ref hmm))
+                if (karte.getPinStatus(0x81, ref pinstatusQES, ref remainingRetries, ref text))
                 {
-                    textBoxPinStatusQES.Text = hmm;
+                    textBoxPinStatusQES.Text = text;
                     if (pinstatusQES == PinStatus.RetryCounter)
                     {
                         buttonPinQESSetzen.Text = "PIN ändern";
@@ -1609,10 +1609,10 @@ namespace Gesundheitskarte
                 PinSetzen(0x81, pinstatusQES, "PIN.QES:");
 
                 int remainingRetries = 0;
-                string hmm = "";
-                if (karte.getPinStatus(0x81, ref pinstatusQES, ref remainingRetries, ref hmm))
+                string text = "";
+                if (karte.getPinStatus(0x81, ref pinstatusQES, ref remainingRetries, ref text))
                 {
-                    textBoxPinStatusQES.Text = hmm;
+                    textBoxPinStatusQES.Text = text;
                     if (pinstatusQES == PinStatus.RetryCounter)
                     {
                         buttonPinQESSetzen.Text = "PIN ändern";

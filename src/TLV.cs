@@ -21,9 +21,9 @@ namespace Gesundheitskarte
             }
             if ((ptr < bereich.Length) && (bereich[ptr] == tag))
             {
-                Int32 z1 = bereich[ptr + 1];
-                element = new Byte[z1];
-                Array.Copy(bereich, ptr + 2, element, 0, z1);
+                Int32 laenge = bereich[ptr + 1];
+                element = new Byte[laenge];
+                Array.Copy(bereich, ptr + 2, element, 0, laenge);
                 return true;
             }
             else
@@ -52,15 +52,15 @@ namespace Gesundheitskarte
                 // gives 272.
                 if (bereich[ptr + 2] == 130)
                 {
-                    Int32 z1 = (bereich[ptr + 3] * 256) + bereich[ptr + 4];
-                    element = new Byte[z1];
-                    Array.Copy(bereich, ptr + 5, element, 0, z1);
+                    Int32 laenge = (bereich[ptr + 3] * 256) + bereich[ptr + 4];
+                    element = new Byte[laenge];
+                    Array.Copy(bereich, ptr + 5, element, 0, laenge);
                 }
                 else
                 {
-                    Int32 z1 = bereich[ptr + 3];
-                    element = new Byte[z1];
-                    Array.Copy(bereich, ptr + 4, element, 0, z1);
+                    Int32 laenge = bereich[ptr + 3];
+                    element = new Byte[laenge];
+                    Array.Copy(bereich, ptr + 4, element, 0, laenge);
                 }
                 return true;
             }

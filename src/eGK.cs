@@ -60,7 +60,7 @@ namespace Gesundheitskarte
             byte[] SendBuffer = {0x00,0x24,0x00,0x00};
             SendBuffer[3] = pinID;      // Referenz auf die PIN
             byte[] newBuffer;
-            Int32 ret_int;
+            Int32 versuche;
             String ausgabe;
 
             switch (status)
@@ -91,10 +91,10 @@ namespace Gesundheitskarte
                     newBuffer = new byte[21];
                     // The old PIN here is the ASCII digits 0000, giving the block 24 00 00 FF FF
                     // FF FF FF.
-                    byte[] emptyPin2 = { (byte)'0', (byte)'0', (byte)'0', (byte)'0' };
+                    byte[] pin0000 = { (byte)'0', (byte)'0', (byte)'0', (byte)'0' };
                     Array.Copy(SendBuffer, newBuffer, 4);
                     newBuffer[4] = 0x10;
-                    EncodePin(emptyPin2, newBuffer, 5);
+                    EncodePin(pin0000, newBuffer, 5);
                     EncodePin(newPIN, newBuffer, 13);
                     break;
                 case PinStatus.RetryCounter:
@@ -144,11 +144,11 @@ namespace Gesundheitskarte
             // 63 Cx: x is the number of attempts left, e.g. 63 C2 leaves 2.
             if (rec[count - 2] == 0x63 && (rec[count - 1] & 0xF0) == 0xC0)
             {
-                ret_int = rec[count - 1] & 0x0F;
+                versuche = rec[count - 1] & 0x0F;
                 ausgabe = "Die neue PIN konnte nicht gesetzt werden, da die alte PIN nicht akzeptiert wurde!!!" + "\n\n";
-                if (ret_int != 0)
+                if (versuche != 0)
                 {
-                    ausgabe = ausgabe + " Es sind nur noch " + ret_int + " Versuche möglich.";
+                    ausgabe = ausgabe + " Es sind nur noch " + versuche + " Versuche möglich.";
                 }
                 else
                 {
