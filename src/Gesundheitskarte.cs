@@ -1630,8 +1630,8 @@ namespace Gesundheitskarte
         private void PinSetzen(byte pinID, PinStatus pinStatus, string prompt )
         {
             PinDialog form;
-            string value = "";
-            string value2 = "";
+            string altePin = "";
+            string neuePin = "";
             DialogResult dlgResult = DialogResult.Cancel;
 
             // PIN-Dialog-Form starten
@@ -1641,8 +1641,8 @@ namespace Gesundheitskarte
                 dlgResult = form.ShowDialog();
                 if (dlgResult == DialogResult.OK)
                 {
-                    value = form.Value;                     // alte PIN
-                    value2 = form.Value2;                   // neue PIN
+                    altePin = form.AltePin;
+                    neuePin = form.NeuePin;
                 }
             }
             else                                            // zurücksetzen
@@ -1651,7 +1651,7 @@ namespace Gesundheitskarte
                 dlgResult = form.ShowDialog();
                 if (dlgResult == DialogResult.OK)
                 {
-                    value2 = form.Value2;                   // neue PIN
+                    neuePin = form.NeuePin;
                 }
             }
 
@@ -1660,7 +1660,7 @@ namespace Gesundheitskarte
                 // A PIN must be 6 to 8 digits. The old PIN is checked only when changing, because
                 // on overwrite it stays empty.
                 Regex zifferOnly = new Regex(@"^[0-9]{6,8}$");
-                if ((pinStatus == PinStatus.RetryCounter && !zifferOnly.IsMatch(value)) || !zifferOnly.IsMatch(value2))
+                if ((pinStatus == PinStatus.RetryCounter && !zifferOnly.IsMatch(altePin)) || !zifferOnly.IsMatch(neuePin))
                 {
                     MessageBox.Show("PINs müssen aus 6 bis 8 Ziffern bestehen!", "Eingabefehler");
                     return;
@@ -1670,8 +1670,8 @@ namespace Gesundheitskarte
                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                 // The digits are sent as ASCII bytes. For example "123456" becomes 31 32 33 34 35
                 // 36. On overwrite oldPin is an empty array.
-                byte[] oldPin = asciiEncoding.GetBytes(value);
-                byte[] newPin = asciiEncoding.GetBytes(value2);
+                byte[] oldPin = asciiEncoding.GetBytes(altePin);
+                byte[] newPin = asciiEncoding.GetBytes(neuePin);
 
 
                 // Aufruf der setPIN-Methode

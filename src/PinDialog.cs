@@ -5,12 +5,12 @@ namespace Gesundheitskarte
 {
     public partial class PinDialog : Form
     {
-        private string value1;
-        private string value2;
+        private string altePin;
+        private string neuePin;
 
         /// <summary>
-        /// Form for setting a PIN without an old one: the old-PIN row is disabled, so Value returns
-        /// textBox1's text, which the user cannot edit.
+        /// Form for setting a PIN without an old one: the old-PIN row is disabled, so AltePin
+        /// returns textBox1's text, which the user cannot edit.
         /// </summary>
         public PinDialog(String titel, String text)
         {
@@ -97,8 +97,8 @@ namespace Gesundheitskarte
             if (this.textBox2.Text == this.textBox3.Text)
             {
                 this.DialogResult = DialogResult.OK;
-                this.value1 = this.textBox1.Text;
-                this.value2 = this.textBox2.Text;
+                this.altePin = this.textBox1.Text;
+                this.neuePin = this.textBox2.Text;
                 this.Close();
                 return;
             }
@@ -108,19 +108,19 @@ namespace Gesundheitskarte
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // Value and Value2 stay null after cancel.
+            // AltePin and NeuePin stay null after cancel.
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 
-        public string Value
+        public string AltePin
         {
-            get { return value1; }
+            get { return altePin; }
         }
 
-        public string Value2
+        public string NeuePin
         {
-            get { return value2; }
+            get { return neuePin; }
         }
     }
 }

@@ -357,7 +357,7 @@ namespace Gesundheitskarte.Tests
             });
             Assert.Equal(new[] { "Neue PIN und Wiederholung dieser PIN stimmen nicht überein!!" }, meldungen);
             Assert.Equal(new[] { true, false }, abgewiesen);
-            Assert.Null(dialog.Value2);
+            Assert.Null(dialog.NeuePin);
         }
     }
 }
