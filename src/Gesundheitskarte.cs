@@ -1062,9 +1062,8 @@ namespace Gesundheitskarte
                 // 9–10 hour, 11–12 minute. For example "0201204011530" gives "am 01.04.2012 um
                 // 15:30 Uhr".
                 string result = System.Text.Encoding.ASCII.GetString(bBuffer);
-                string temp = "am " + result.Substring(7, 2) + '.' + result.Substring(5, 2) + '.' + result.Substring(1, 4)
+                textBoxKartenaktualisierung.Text = "am " + result.Substring(7, 2) + '.' + result.Substring(5, 2) + '.' + result.Substring(1, 4)
                                     + " um " + result.Substring(9, 2) + ':' + result.Substring(11, 2) + " Uhr";
-                textBoxKartenaktualisierung.Text = temp;
                 switch ((char)bBuffer[0])
                 {
                     case '0':
@@ -1079,11 +1078,9 @@ namespace Gesundheitskarte
                         textBoxTransaktion.Text = bBuffer[0] + " -> unbekannter Code";
                         break;
                 }
-                byte[] temp_buf = new byte[5];
                 // Bytes 15–19 hold the schema version, decoded with the same 3/3/4 hex split as
                 // EF.Version.
-                Array.Copy(bBuffer, 15, temp_buf, 0, 5);
-                result = BitConverter.ToString(temp_buf).Replace("-", "");
+                result = BitConverter.ToString(bBuffer, 15, 5).Replace("-", "");
                 textBoxVSDversion.Text = int.Parse(result.Substring(0, 3), System.Globalization.NumberStyles.HexNumber) + "."
                                        + int.Parse(result.Substring(3, 3), System.Globalization.NumberStyles.HexNumber) + "."
                                        + int.Parse(result.Substring(6, 4), System.Globalization.NumberStyles.HexNumber);
@@ -1130,8 +1127,7 @@ namespace Gesundheitskarte
             string zertfilename = System.IO.Path.Combine(ordnername, "AUT_CERT.CER");
             FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             BinaryWriter outBinary = new BinaryWriter(outFile);
-            Byte[]a = cert.Export(X509ContentType.Cert);
-            outBinary.Write(a);
+            outBinary.Write(cert.Export(X509ContentType.Cert));
             outBinary.Close();
             // The view button is enabled only after the file has been written, because its click
             // handler opens that file.
@@ -1161,8 +1157,7 @@ namespace Gesundheitskarte
             zertfilename = System.IO.Path.Combine(ordnername, "ENC_CERT.CER");
             outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             outBinary = new BinaryWriter(outFile);
-            a = cert.Export(X509ContentType.Cert);
-            outBinary.Write(a);
+            outBinary.Write(cert.Export(X509ContentType.Cert));
             outBinary.Close();
             // If reading the ENC file fails, the method has already returned after the AUT part,
             // and this button keeps its previous state.
@@ -1203,8 +1198,7 @@ namespace Gesundheitskarte
             string zertfilename = System.IO.Path.Combine(ordnername, "QES_PrK_CERT.CER");
             FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
             BinaryWriter outBinary = new BinaryWriter(outFile);
-            Byte[] a = cert.Export(X509ContentType.Cert);
-            outBinary.Write(a);
+            outBinary.Write(cert.Export(X509ContentType.Cert));
             outBinary.Close();
             buttonZertifikatQES.Enabled = true;
         }
@@ -1445,11 +1439,9 @@ namespace Gesundheitskarte
             WinSCard.SCardDisconnect(hCard, (uint)SCardDisposition.LeaveCard);
             // Only protocol T=1 is offered. A reader or card that only offers T=0 fails here.
             err = WinSCard.SCardConnect(hContext, terminal, WinSCard.SCARD_SHARE_SHARED, WinSCard.SCARD_PROTOCOL_T1, out hCard, out protocol);
-            string errortext;
             if (err != 0)
             {
-                errortext = "Fehler beim Verbindungsaufbau mit der Karte!\n\nPrüfen Sie bitte, ob sich eine Karte im ausgewählten Terminal befindet!";
-                MessageBox.Show(errortext);
+                MessageBox.Show("Fehler beim Verbindungsaufbau mit der Karte!\n\nPrüfen Sie bitte, ob sich eine Karte im ausgewählten Terminal befindet!");
                 return;
             }
 
@@ -1543,53 +1535,38 @@ namespace Gesundheitskarte
             buttonXML_VD.Enabled = true;
             buttonXML_GVD.Enabled = true;
 
-            err = WinSCard.SCardDisconnect(hContext, (uint)SCardDisposition.LeaveCard);
+            WinSCard.SCardDisconnect(hContext, (uint)SCardDisposition.LeaveCard);
         }
         private void buttonAutZertifikat_Click(object sender, EventArgs e)
         {
-            string ordnername = datenOrdner();
-            string zertfilename = System.IO.Path.Combine(ordnername, "AUT_CERT.CER");
             // Opens the file with the program Windows associates with .CER.
-            Process.Start(zertfilename);
+            Process.Start(Path.Combine(datenOrdner(), "AUT_CERT.CER"));
         }
 
         private void buttonEncZertifikat_Click(object sender, EventArgs e)
         {
-            string ordnername = datenOrdner();
-            string zertfilename = System.IO.Path.Combine(ordnername, "ENC_CERT.CER");
-            Process.Start(zertfilename);
+            Process.Start(Path.Combine(datenOrdner(), "ENC_CERT.CER"));
         }
 
         private void buttonZertifikatQES_Click(object sender, EventArgs e)
         {
-            string ordnername = datenOrdner();
-            string zertfilename = System.IO.Path.Combine(ordnername, "QES_PrK_CERT.CER");
-            Process.Start(zertfilename);
+            Process.Start(Path.Combine(datenOrdner(), "QES_PrK_CERT.CER"));
         }
 
         private void buttonXML_PD_Click(object sender, EventArgs e)
         {
             // XML-Datei im Internet Explorer anzeigen:
-            string zieldatei = "iexplore.exe";
-            string subfolderpath = datenOrdner();
-            string fullfilename = Path.Combine(subfolderpath, "PD.XML");
-            Process.Start(zieldatei, "\"" + fullfilename + "\"");
+            Process.Start("iexplore.exe", "\"" + Path.Combine(datenOrdner(), "PD.XML") + "\"");
         }
         private void buttonXML_VD_Click(object sender, EventArgs e)
         {
             // XML-Datei im Internet Explorer anzeigen:
-            string zieldatei = "iexplore.exe";
-            string subfolderpath = datenOrdner();
-            string fullfilename = Path.Combine(subfolderpath, "VD.XML");
-            Process.Start(zieldatei, "\"" + fullfilename + "\"");
+            Process.Start("iexplore.exe", "\"" + Path.Combine(datenOrdner(), "VD.XML") + "\"");
         }
         private void buttonXML_GVD_Click(object sender, EventArgs e)
         {
             // XML-Datei im Internet Explorer anzeigen:
-            string zieldatei = "iexplore.exe";
-            string subfolderpath = datenOrdner();
-            string fullfilename = Path.Combine(subfolderpath, "GVD.XML");
-            Process.Start(zieldatei, "\"" + fullfilename + "\"");
+            Process.Start("iexplore.exe", "\"" + Path.Combine(datenOrdner(), "GVD.XML") + "\"");
         }
 
         private void buttonPinHomeSetzen_Click(object sender, EventArgs e)
@@ -1667,11 +1644,10 @@ namespace Gesundheitskarte
                 }
 
                 // PIN konvertieren
-                ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                 // The digits are sent as ASCII bytes. For example "123456" becomes 31 32 33 34 35
                 // 36. On overwrite oldPin is an empty array.
-                byte[] oldPin = asciiEncoding.GetBytes(altePin);
-                byte[] newPin = asciiEncoding.GetBytes(neuePin);
+                byte[] oldPin = Encoding.ASCII.GetBytes(altePin);
+                byte[] newPin = Encoding.ASCII.GetBytes(neuePin);
 
 
                 // Aufruf der setPIN-Methode
