@@ -636,7 +636,7 @@ namespace Gesundheitskarte
             string subfolderpath = datenOrdner();
             // The per-person folder is created here if needed, because readVD writes its files
             // into it.
-            if (!File.Exists(subfolderpath))
+            if (!Directory.Exists(subfolderpath))
                 Directory.CreateDirectory(subfolderpath);
 
             string fullfilename = Path.Combine(subfolderpath, "VD.XML");
@@ -747,7 +747,7 @@ namespace Gesundheitskarte
 
             // Schreibe XML-Datei in Datenverzeichnis
             subfolderpath = datenOrdner();
-            if (!File.Exists(subfolderpath))
+            if (!Directory.Exists(subfolderpath))
                 Directory.CreateDirectory(subfolderpath);
             fullfilename = Path.Combine(subfolderpath, "GVD.XML");
             writer = new StreamWriter(fullfilename, false, System.Text.Encoding.GetEncoding("iso-8859-15"));
@@ -1122,7 +1122,7 @@ namespace Gesundheitskarte
             string ordnername = datenOrdner();
             // The folder is created here as well, so the certificates can be saved even if the HCA
             // part was not read.
-            if (!File.Exists(ordnername))
+            if (!Directory.Exists(ordnername))
                 Directory.CreateDirectory(ordnername);
             string zertfilename = System.IO.Path.Combine(ordnername, "AUT_CERT.CER");
             FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
@@ -1193,7 +1193,7 @@ namespace Gesundheitskarte
 
             // Schreibe Zertifikat in Ordner des eingeloggten Users:
             string ordnername = datenOrdner();
-            if (!File.Exists(ordnername))
+            if (!Directory.Exists(ordnername))
                 Directory.CreateDirectory(ordnername);
             string zertfilename = System.IO.Path.Combine(ordnername, "QES_PrK_CERT.CER");
             FileStream outFile = new FileStream(zertfilename, FileMode.Create, FileAccess.Write);
@@ -1365,7 +1365,7 @@ namespace Gesundheitskarte
 
             // Schreibe XML-Datei in Datenverzeichnis
             string subfolderpath = datenOrdner();
-            if (!File.Exists(subfolderpath))
+            if (!Directory.Exists(subfolderpath))
                 Directory.CreateDirectory(subfolderpath);
             string fullfilename = Path.Combine(subfolderpath, "PD.XML");
             StreamWriter writer = new StreamWriter(fullfilename, false, System.Text.Encoding.GetEncoding("iso-8859-15"));
@@ -1428,7 +1428,7 @@ namespace Gesundheitskarte
             // come first.
             pfadName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
             pfadName = System.IO.Path.Combine(pfadName, "Gesundheitskarte");
-            if (!File.Exists(pfadName))
+            if (!Directory.Exists(pfadName))
                 Directory.CreateDirectory(pfadName);
 
 
