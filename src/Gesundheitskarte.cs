@@ -346,7 +346,7 @@ namespace Gesundheitskarte
             uint err = WinSCard.SCardListReaders(hContext, null, ref mszReaders, ref dwReaders);
             if (err != 0)
             {
-                MessageBox.Show("Fehler bei SCardListeReaders");
+                MessageBox.Show("Fehler bei SCardListReaders");
                 return;
             }
             // The length includes both closing NULs, so the string keeps the terminator that
