@@ -35,7 +35,6 @@ namespace Gesundheitskarte
     {
         private IntPtr hCard;
         private WinSCard.SCARD_IO_REQUEST pciSend;
-        private WinSCard.SCARD_IO_REQUEST pciRecv;
 
         public eGK(IntPtr hKarte)
         {
@@ -43,8 +42,6 @@ namespace Gesundheitskarte
             // 8 is the header size.
             pciSend.dwProtocol = WinSCard.SCARD_PROTOCOL_T1;
             pciSend.cbPciLength = 8;
-            pciRecv.dwProtocol = WinSCard.SCARD_PROTOCOL_T1;
-            pciRecv.cbPciLength = 8;
         }
 
         /// <summary>
